@@ -1,0 +1,30 @@
+using UnityEngine;
+using Xunit;
+
+public class RankingTests
+{
+    static TableRoomManager table = new GameObject("TableRoomManager").AddComponent<TableRoomManager>();
+
+    static int Level(string suit1, int no1, string suit2, int no2, string suit3, int no3)
+    {
+        return table.cardLevelCheack(new SimpleCard { cardName = suit1, cardNo = no1 }, new SimpleCard { cardName = suit2, cardNo = no2 }, new SimpleCard { cardName = suit3, cardNo = no3 });
+    }
+
+    [Fact]
+    public void EachRankBeatsTheOneBelowItWithTheAceHigh()
+    {
+        int[] levels =
+        {
+            Level("Hearts", 2, "Spades", 2, "Clubs", 2),
+            Level("Hearts", 4, "Hearts", 5, "Hearts", 6),
+            Level("Hearts", 4, "Spades", 5, "Hearts", 6),
+            Level("Spades", 13, "Spades", 9, "Spades", 4),
+            Level("Hearts", 1, "Spades", 1, "Clubs", 5),
+            Level("Hearts", 13, "Spades", 13, "Clubs", 5),
+            Level("Hearts", 1, "Spades", 9, "Clubs", 4),
+            Level("Hearts", 13, "Spades", 11, "Clubs", 9),
+        };
+        for (int i = 1; i < levels.Length; i++)
+            Assert.True(levels[i - 1] > levels[i], "hand " + (i - 1) + " (" + levels[i - 1] + ") above hand " + i + " (" + levels[i] + ")");
+    }
+}
