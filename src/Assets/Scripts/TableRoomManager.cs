@@ -1452,6 +1452,7 @@ public class TableRoomManager : MonoBehaviour
             }
             player.obj.transform.GetChild(1).GetComponent<SetPack>().removePack();
             player.isSeenDone = false;
+            player.obj.transform.GetChild(3).gameObject.SetActive(true);
         }
         seeButton.SetActive(false);
         currentBootAmount = minBootAmount;
@@ -1500,6 +1501,7 @@ public class TableRoomManager : MonoBehaviour
             }
             player.obj.transform.GetChild(1).GetComponent<SetPack>().removePack();
             player.isSeenDone = false;
+            player.obj.transform.GetChild(3).gameObject.SetActive(true);
         }
         seeButton.SetActive(false);
         currentBootAmount = minBootAmount;
