@@ -27,4 +27,12 @@ public class RankingTests
         for (int i = 1; i < levels.Length; i++)
             Assert.True(levels[i - 1] > levels[i], "hand " + (i - 1) + " (" + levels[i - 1] + ") above hand " + i + " (" + levels[i] + ")");
     }
+
+    [Fact]
+    public void SequencesRankByTheirMiddleCardAndColoursByTheirAceHighTopCard()
+    {
+        Assert.True(Level("Hearts", 11, "Spades", 12, "Hearts", 13) < Level("Clubs", 1, "Clubs", 2, "Clubs", 3));
+        Assert.True(Level("Hearts", 11, "Hearts", 12, "Hearts", 13) < Level("Hearts", 2, "Spades", 2, "Clubs", 2));
+        Assert.True(Level("Spades", 1, "Spades", 5, "Spades", 9) > Level("Spades", 13, "Spades", 12, "Spades", 9));
+    }
 }

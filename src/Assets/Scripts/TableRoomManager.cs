@@ -1322,16 +1322,16 @@ public class TableRoomManager : MonoBehaviour
         {
             if (isSequence(c1.cardNo, c2.cardNo, c3.cardNo))
             {
-                cardLevel = cardNo((c1.cardNo + c2.cardNo + c3.cardNo) / 2) + 52;
+                cardLevel = cardNo((c1.cardNo + c2.cardNo + c3.cardNo) / 3) + 52;
             }
             else
             {
-                cardLevel = cardNo(highCard(c1.cardNo, c2.cardNo, c3.cardNo)) + 26;
+                cardLevel = highCard(cardNo(c1.cardNo), cardNo(c2.cardNo), cardNo(c3.cardNo)) + 26;
             }
         }
         else if (isSequence(c1.cardNo, c2.cardNo, c3.cardNo))
         {
-            cardLevel = cardNo((c1.cardNo + c2.cardNo + c3.cardNo) / 2) + 39;
+            cardLevel = cardNo((c1.cardNo + c2.cardNo + c3.cardNo) / 3) + 39;
         }
         else if (c1.cardNo == c2.cardNo)
         {
