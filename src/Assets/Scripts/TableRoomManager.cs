@@ -750,6 +750,11 @@ public class TableRoomManager : MonoBehaviour
                 {
                     me_win();
                 }
+                player1.currentAmount += currentStackAmount;
+                currentStackAmount = 0;
+                currentBootAmount = minBootAmount;
+                isNext = false;
+                StartCoroutine(ReStart(5));
 
             }
             if (isNext==true)
@@ -1004,8 +1009,13 @@ public class TableRoomManager : MonoBehaviour
         {
             loding.GetComponent<RPB>().stop2();
             UI.SetActive(false);
+            isStart = false;
             if (startPlayer == 0)
             {
+                if (playing[1].playerNo == 3)
+                {
+                    me_win();
+                }
                 playing[1].obj.transform.GetChild(5).gameObject.SetActive(true);
                 playing[1].currentAmount += currentStackAmount;
                 currentStackAmount = 0;
@@ -1014,6 +1024,10 @@ public class TableRoomManager : MonoBehaviour
             }
             else
             {
+                if (playing[0].playerNo == 3)
+                {
+                    me_win();
+                }
                 playing[0].obj.transform.GetChild(5).gameObject.SetActive(true);
                 playing[0].currentAmount += currentStackAmount;
                 currentStackAmount = 0;
@@ -1425,6 +1439,7 @@ public class TableRoomManager : MonoBehaviour
         yield return new WaitForSeconds(time);
         chatAi.isPlaying = false;
         UI.transform.GetChild(0).GetComponent<Image>().sprite = blindSprite;
+        isSeen = false;
         UI.SetActive(false);
         lodingText.text = "Search Table...";
         isStart = false;
@@ -1473,6 +1488,7 @@ public class TableRoomManager : MonoBehaviour
         yield return new WaitForSeconds(time);
         chatAi.isPlaying = false;
         UI.transform.GetChild(0).GetComponent<Image>().sprite = blindSprite;
+        isSeen = false;
         UI.SetActive(false);
         lodingText.text = "Play...";
         isStart = false;
