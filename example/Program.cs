@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 
 public static class Program
 {
-    const string commands = "Commands: see, blind, chal, rise, pack, show, allow, deny, wait, quit";
+    static readonly string[] commands = { "see", "blind", "chal", "rise", "pack", "show", "allow", "deny", "wait", "quit" };
 
     public static void Main(string[] args)
     {
@@ -75,8 +75,8 @@ public static class Program
                     }
                     if (command == "wait")
                         break;
-                    if (Array.IndexOf(commands.Substring(10).Split(", "), command) < 0)
-                        Console.WriteLine(commands);
+                    if (Array.IndexOf(commands, command) < 0)
+                        Console.WriteLine("Commands: " + string.Join(", ", commands));
                     else if (room.Click(command) is string missing)
                         Console.WriteLine(missing);
                     else

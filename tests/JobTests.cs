@@ -8,34 +8,6 @@ using Xunit;
 // One test for each job of shared/JOBS.md, through the host's scene and the engine stand-in's frames.
 public class JobTests
 {
-    static string Read(GameObject obj, params int[] path)
-    {
-        Transform transform = obj.transform;
-        foreach (int child in path)
-            transform = transform.GetChild(child);
-        return transform.GetComponent<Text>().text;
-    }
-
-    static bool Shown(GameObject seat, int child)
-    {
-        return seat.transform.GetChild(child).gameObject.activeSelf;
-    }
-
-    static bool Packed(GameObject seat)
-    {
-        return seat.transform.GetChild(1).GetChild(0).gameObject.activeSelf;
-    }
-
-    static void Counts(Player bot, int blind, int rise, int chal, int sideShow)
-    {
-        bot.noOfBlind = blind;
-        bot.noOfRise = rise;
-        bot.noOfChal = chal;
-        bot.noOfSS = sideShow;
-        bot.noOfShideShowDenied = 0;
-        bot.responseTime = 3;
-    }
-
     [Fact]
     public void Job1_SplashAsksForTheMainMenuAfterTwoSeconds()
     {
@@ -63,7 +35,7 @@ public class JobTests
             Assert.True(table.room.seats[3].activeSelf);
             table.Connect(false);
             Assert.True(table.RunUntil(() => table.room.backScreen.activeSelf, 5.1f));
-            Assert.Equal("Internet Connection Loss!!", Read(table.room.backScreen, 2));
+            Assert.Equal("Internet Connection Loss!!", Table.Read(table.room.backScreen, 2));
             Assert.Equal("Connecting...", table.room.lodingText.text);
             Assert.All(table.room.seats, seat => Assert.False(seat.activeSelf));
         }
@@ -103,14 +75,14 @@ public class JobTests
         {
             table.Deal();
             Player bot = table.tRM.playing[0];
-            Counts(bot, 0, 0, 1, 0);
+            Table.Counts(bot, 0, 0, 1, 0);
             table.tRM.startPlayer = 4;
             Assert.True(table.RunUntil(() => table.room.lodingText.text.Contains("CHAL"), 15));
             Assert.Equal(bot.name + " played CHAL of ₹200", table.room.lodingText.text);
             Assert.Equal("CardSeen", bot.cardObject1.GetComponent<Animator>().state);
             table.Run(0.1f);
             Assert.Equal("₹700", table.room.stackAmountText.text);
-            Assert.Equal("CHAL", Read(bot.obj, 6, 0, 1));
+            Assert.Equal("CHAL", Table.Read(bot.obj, 6, 0, 1));
         }
     }
 
@@ -141,15 +113,11 @@ public class JobTests
             int gameWon = PlayerPrefs.GetInt("gameWon");
             table.Deal();
             Player bot = table.tRM.playing[0];
-            Table.Hand(table.me, "Hearts", 1, 1, 1, "Spades");
-            Table.Hand(bot, "Clubs", 13, 9, 4, "Hearts");
-            table.tRM.startPlayer = 0;
-            table.Run(0.1f);
-            table.room.Click("see");
-            table.Run(0.1f);
+            Table.Hands(table.me, bot);
+            table.MySeenTurnAfter(0);
             Assert.Null(table.room.Click("show"));
             Assert.Equal(bot.cardObject2.GetComponent<Card>().thisCard.cardImage, bot.cardObject2.GetComponent<Image>().sprite);
-            Assert.True(Shown(table.me.obj, 5));
+            Assert.True(Table.Shown(table.me.obj, 5));
             Assert.Equal("Me WIN ", table.room.lodingText.text);
             Assert.Equal(100100, PlayerPrefs.GetInt("playerAmount"));
             Assert.Equal(gameWon + 1, PlayerPrefs.GetInt("gameWon"));
@@ -164,15 +132,14 @@ public class JobTests
         {
             table.Deal();
             Player asker = table.tRM.playing[1], asked = table.tRM.playing[0];
-            Counts(asker, 0, 0, 0, 1);
+            Table.Counts(asker, 0, 0, 0, 1);
             asker.isBlind = false;
             asked.isSeenDone = true;
-            Table.Hand(asker, "Hearts", 1, 1, 1, "Spades");
-            Table.Hand(asked, "Clubs", 13, 9, 4, "Hearts");
+            Table.Hands(asker, asked);
             table.tRM.startPlayer = 0;
-            Assert.True(table.RunUntil(() => Shown(asked.obj, 7), 40));
+            Assert.True(table.RunUntil(() => Table.Shown(asked.obj, 7), 40));
             Assert.Contains("SIDE SHOW", table.room.lodingText.text);
-            Assert.True(table.RunUntil(() => Packed(asked.obj), 40));
+            Assert.True(table.RunUntil(() => Table.Packed(asked.obj), 40));
             Assert.Equal(asker.name + " WIN SIDE SHOW", table.room.lodingText.text);
             Assert.DoesNotContain(asked, table.tRM.playing);
         }
@@ -187,16 +154,12 @@ public class JobTests
             Player asked = table.tRM.playing[2];
             asked.isSeenDone = true;
             asked.noOfShideShowDenied = 0;
-            Table.Hand(table.me, "Hearts", 1, 1, 1, "Spades");
-            Table.Hand(asked, "Clubs", 13, 9, 4, "Hearts");
-            table.tRM.startPlayer = 2;
-            table.Run(0.1f);
-            table.room.Click("see");
-            table.Run(0.1f);
+            Table.Hands(table.me, asked);
+            table.MySeenTurnAfter(2);
             Assert.Contains("side show", table.room.Buttons().Select(button => button.label));
             Assert.Null(table.room.Click("show"));
-            Assert.True(Shown(asked.obj, 7));
-            Assert.True(table.RunUntil(() => Packed(asked.obj), 40));
+            Assert.True(Table.Shown(asked.obj, 7));
+            Assert.True(table.RunUntil(() => Table.Packed(asked.obj), 40));
             Assert.Equal("Me WIN SIDE SHOW", table.room.lodingText.text);
             Assert.Equal(4, table.tRM.playing.Count);
         }
@@ -209,16 +172,15 @@ public class JobTests
         {
             table.Deal();
             Player asker = table.tRM.playing[4];
-            Counts(asker, 0, 0, 0, 1);
+            Table.Counts(asker, 0, 0, 0, 1);
             asker.isBlind = false;
-            Table.Hand(table.me, "Hearts", 1, 1, 1, "Spades");
-            Table.Hand(asker, "Clubs", 13, 9, 4, "Hearts");
+            Table.Hands(table.me, asker);
             table.room.Click("see");
             table.tRM.startPlayer = 3;
             Assert.True(table.RunUntil(() => table.room.waitsForMe, 40));
-            Assert.Equal(new[] { "allow", "deny" }, table.room.Buttons().Skip(0).Select(button => button.command).Where(command => command != "see"));
+            Assert.Equal(new[] { "allow", "deny" }, table.room.Buttons().Select(button => button.command));
             Assert.Null(table.room.Click("allow"));
-            Assert.True(Packed(asker.obj));
+            Assert.True(Table.Packed(asker.obj));
             Assert.DoesNotContain(asker, table.tRM.playing);
             Assert.False(table.room.request.activeSelf);
         }
@@ -232,14 +194,13 @@ public class JobTests
             int gameWon = PlayerPrefs.GetInt("gameWon"), gamePlayed = PlayerPrefs.GetInt("gamePlayed") + 1;
             table.Deal();
             Player bot = table.tRM.playing[0];
-            Counts(bot, 0, 0, 1, 0);
-            Table.Hand(table.me, "Hearts", 1, 1, 1, "Spades");
-            Table.Hand(bot, "Clubs", 13, 9, 4, "Hearts");
+            Table.Counts(bot, 0, 0, 1, 0);
+            Table.Hands(table.me, bot);
             table.tRM.startPlayer = 1;
             table.tRM.currentBootAmount = 51200;
-            Assert.True(table.RunUntil(() => Shown(table.me.obj, 5), 20));
+            Assert.True(table.RunUntil(() => Table.Shown(table.me.obj, 5), 20));
             Assert.Equal(bot.cardObject1.GetComponent<Card>().thisCard.cardImage, bot.cardObject1.GetComponent<Image>().sprite);
-            Assert.True(Shown(table.me.obj, 5));
+            Assert.True(Table.Shown(table.me.obj, 5));
             table.Run(1);
             Assert.Equal(999900 + 102600, PlayerPrefs.GetInt("playerAmount"));
             Assert.Equal(gameWon + 1, PlayerPrefs.GetInt("gameWon"));
@@ -273,13 +234,13 @@ public class JobTests
             {
                 int gameWon = PlayerPrefs.GetInt("gameWon"), gamePlayed = PlayerPrefs.GetInt("gamePlayed") + 1;
                 table.Deal();
-                Counts(table.tRM.playing[0], 0, 0, 0, 0);
+                Table.Counts(table.tRM.playing[0], 0, 0, 0, 0);
                 table.tRM.startPlayer = 1;
                 table.room.Click("see");
-                Assert.True(table.RunUntil(() => Shown(table.me.obj, 5), 20));
+                Assert.True(table.RunUntil(() => Table.Shown(table.me.obj, 5), 20));
                 Assert.Equal(100100, PlayerPrefs.GetInt("playerAmount"));
                 Assert.Equal(gameWon + 1, PlayerPrefs.GetInt("gameWon"));
-                Assert.False(table.RunUntil(() => Shown(table.me.obj, 0), 4));
+                Assert.False(table.RunUntil(() => Table.Shown(table.me.obj, 0), 4));
                 Assert.Equal("Search Table...", table.room.lodingText.text);
                 Assert.All(table.room.seats, seat => Assert.False(seat.activeSelf));
                 Assert.Contains("ShowInterAd", log.ToString());

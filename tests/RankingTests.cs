@@ -35,4 +35,32 @@ public class RankingTests
         Assert.True(Level("Hearts", 11, "Hearts", 12, "Hearts", 13) < Level("Hearts", 2, "Spades", 2, "Clubs", 2));
         Assert.True(Level("Spades", 1, "Spades", 5, "Spades", 9) > Level("Spades", 13, "Spades", 12, "Spades", 9));
     }
+
+    [Fact]
+    public void TheAceAtTheEdgesOfTheBands()
+    {
+        Assert.True(Level("Hearts", 1, "Spades", 1, "Clubs", 1) > Level("Hearts", 13, "Spades", 13, "Clubs", 13));
+        Assert.True(Level("Clubs", 1, "Clubs", 2, "Clubs", 3) < Level("Clubs", 2, "Clubs", 3, "Clubs", 4));
+        Assert.True(Level("Clubs", 1, "Hearts", 2, "Clubs", 3) > Level("Spades", 1, "Spades", 13, "Spades", 11));
+        Assert.True(Level("Clubs", 1, "Hearts", 2, "Clubs", 3) < Level("Clubs", 2, "Hearts", 3, "Clubs", 4));
+    }
+
+    [Fact]
+    public void APairCountsInEachPosition()
+    {
+        int level = Level("Hearts", 5, "Spades", 5, "Clubs", 9);
+        Assert.Equal(level, Level("Hearts", 5, "Clubs", 9, "Spades", 5));
+        Assert.Equal(level, Level("Clubs", 9, "Hearts", 5, "Spades", 5));
+        Assert.True(level > Level("Hearts", 1, "Spades", 13, "Clubs", 9));
+    }
+
+    [Fact]
+    public void NextAndPreviousPlayerWrapAroundTheEnds()
+    {
+        table.playing = new System.Collections.Generic.List<Player> { new Player(), new Player(), new Player() };
+        Assert.Equal(1, table.nextNo(0));
+        Assert.Equal(0, table.nextNo(2));
+        Assert.Equal(2, table.previousNo(0, 2));
+        Assert.Equal(1, table.previousNo(2, 2));
+    }
 }
