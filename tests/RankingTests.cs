@@ -52,6 +52,9 @@ public class RankingTests
         Assert.Equal(level, Level("Hearts", 5, "Clubs", 9, "Spades", 5));
         Assert.Equal(level, Level("Clubs", 9, "Hearts", 5, "Spades", 5));
         Assert.True(level > Level("Hearts", 1, "Spades", 13, "Clubs", 9));
+        int aces = Level("Hearts", 1, "Spades", 1, "Clubs", 13);
+        foreach (int neighbour in new[] { Level("Hearts", 3, "Spades", 3, "Clubs", 4), Level("Hearts", 3, "Clubs", 4, "Spades", 3), Level("Clubs", 4, "Hearts", 3, "Spades", 3) })
+            Assert.True(neighbour > Level("Hearts", 1, "Spades", 13, "Clubs", 11) && neighbour < aces, "a pair with a neighbouring third card (" + neighbour + ") ranks as a pair");
     }
 
     [Fact]

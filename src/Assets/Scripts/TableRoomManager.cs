@@ -1401,6 +1401,10 @@ public class TableRoomManager : MonoBehaviour
     }
     bool isSequence(int a, int b, int c)
     {
+        if (a == b || b == c || a == c)
+        {
+            return false;
+        }
         if (Mathf.Abs(a - b) == 1)
         {
             if (Mathf.Abs(b - c) == 1)
