@@ -39,6 +39,19 @@ public class JobTests
             Assert.Equal("Connecting...", table.room.lodingText.text);
             Assert.All(table.room.seats, seat => Assert.False(seat.activeSelf));
         }
+        StringWriter log = new StringWriter();
+        TextWriter error = System.Console.Error;
+        System.Console.SetError(log);
+        try
+        {
+            using (Table table = new Table(1, site: false))
+                Assert.True(table.RunUntil(() => table.room.backScreen.activeSelf, 5.1f));
+        }
+        finally
+        {
+            System.Console.SetError(error);
+        }
+        Assert.DoesNotContain("Exception", log.ToString());
     }
 
     [Fact]
@@ -84,6 +97,15 @@ public class JobTests
             Assert.Equal("₹700", table.room.stackAmountText.text);
             Assert.Equal("CHAL", Table.Read(bot.obj, 6, 0, 1));
         }
+        using (Table table = new Table(2))
+        {
+            table.Deal();
+            Table.Counts(table.tRM.playing[0], 0, 0, 1, 0);
+            table.tRM.playing[0].responseTime = 37;
+            table.tRM.startPlayer = 4;
+            Assert.False(table.RunUntil(() => table.room.lodingText.text.Contains("CHAL"), 35.5f));
+            Assert.True(table.RunUntil(() => table.room.lodingText.text.Contains("CHAL"), 2));
+        }
     }
 
     [Fact]
@@ -123,6 +145,19 @@ public class JobTests
             Assert.Equal(gameWon + 1, PlayerPrefs.GetInt("gameWon"));
             Assert.True(PlayerPrefs.GetInt("bestPot") >= 300);
         }
+        using (Table table = new Table(1))
+        {
+            int gameWon = PlayerPrefs.GetInt("gameWon");
+            table.Deal();
+            Table.Counts(table.tRM.playing[0], 0, 0, 1, 0);
+            table.tRM.startPlayer = 1;
+            table.Run(0.1f);
+            table.tRM.StartCoroutine(table.tRM.packAnimationTime(1, 0));
+            table.Run(1.1f);
+            Assert.True(Table.Shown(table.me.obj, 5));
+            Assert.Equal(99900 + 200, PlayerPrefs.GetInt("playerAmount"));
+            Assert.Equal(gameWon + 1, PlayerPrefs.GetInt("gameWon"));
+        }
     }
 
     [Fact]
@@ -143,6 +178,19 @@ public class JobTests
             Assert.Equal(asker.name + " WIN SIDE SHOW", table.room.lodingText.text);
             Assert.DoesNotContain(asked, table.tRM.playing);
         }
+        using (Table table = new Table(2))
+        {
+            table.Deal();
+            Player asker = table.tRM.playing[0], asked = table.tRM.playing[4];
+            Table.Counts(asker, 0, 0, 0, 1);
+            asker.isBlind = false;
+            asked.isSeenDone = true;
+            Table.Hands(asker, asked);
+            table.tRM.startPlayer = 4;
+            Assert.True(table.RunUntil(() => Table.Packed(asked.obj), 80));
+            table.Run(0.1f);
+            Assert.Equal(1, table.tRM.playing[table.tRM.startPlayer].playerNo);
+        }
     }
 
     [Fact]
@@ -162,6 +210,8 @@ public class JobTests
             Assert.True(table.RunUntil(() => Table.Packed(asked.obj), 40));
             Assert.Equal("Me WIN SIDE SHOW", table.room.lodingText.text);
             Assert.Equal(4, table.tRM.playing.Count);
+            table.Run(0.1f);
+            Assert.Equal(4, table.tRM.playing[table.tRM.startPlayer].playerNo);
         }
     }
 
@@ -183,6 +233,20 @@ public class JobTests
             Assert.True(Table.Packed(asker.obj));
             Assert.DoesNotContain(asker, table.tRM.playing);
             Assert.False(table.room.request.activeSelf);
+        }
+        using (Table table = new Table(16))
+        {
+            table.Deal();
+            Player asker = table.tRM.playing[0];
+            Table.Counts(asker, 0, 0, 0, 1);
+            asker.isBlind = false;
+            Table.Hands(asker, table.me);
+            table.room.Click("see");
+            table.tRM.startPlayer = 3;
+            Assert.True(table.RunUntil(() => table.room.waitsForMe, 40));
+            table.room.Click("allow");
+            table.Run(0.1f);
+            Assert.Equal(1, table.tRM.playing[table.tRM.startPlayer].playerNo);
         }
     }
 

@@ -34,6 +34,9 @@ public class RankingTests
         Assert.True(Level("Hearts", 11, "Spades", 12, "Hearts", 13) < Level("Clubs", 1, "Clubs", 2, "Clubs", 3));
         Assert.True(Level("Hearts", 11, "Hearts", 12, "Hearts", 13) < Level("Hearts", 2, "Spades", 2, "Clubs", 2));
         Assert.True(Level("Spades", 1, "Spades", 5, "Spades", 9) > Level("Spades", 13, "Spades", 12, "Spades", 9));
+        int top = Level("Hearts", 12, "Spades", 1, "Hearts", 13);
+        Assert.True(top > Level("Hearts", 11, "Spades", 12, "Hearts", 13) && top < Level("Clubs", 1, "Clubs", 2, "Clubs", 3));
+        Assert.True(Level("Clubs", 13, "Clubs", 1, "Clubs", 12) > Level("Clubs", 11, "Clubs", 12, "Clubs", 13));
     }
 
     [Fact]

@@ -26,6 +26,11 @@ namespace UnityEngine
         {
             return Math.Abs(value);
         }
+
+        public static float Max(float a, float b)
+        {
+            return Math.Max(a, b);
+        }
     }
 
     // Kept in memory for the run.

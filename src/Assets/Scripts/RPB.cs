@@ -100,8 +100,8 @@ public class RPB : MonoBehaviour
                 print("=====seenTime==" + seenTime);
                 if (time + seenTime > 35)
                 {
-                    seenTime = 35 - time - 3;
-                    time = 35;
+                    seenTime = Mathf.Max(35 - time - 3, 0);
+                    time = Mathf.Max(time, 35);
                 }
                 else
                     time = time + seenTime;
@@ -194,6 +194,7 @@ public class RPB : MonoBehaviour
     {
         print("--------AIShideShow int no::" + no + "-------playerCount" + tRM.playing.Count + "---starat player::" + tRM.startPlayer);
         time = 40;
+        sideShowSecound = no;
         float waitingTime = 3;
         switch (tRM.playing[tRM.startPlayer].levelOfRise)
         {
@@ -277,6 +278,8 @@ public class RPB : MonoBehaviour
             {
                 tRM.playing[secoundPlayerCount].obj.transform.GetChild(1).GetComponent<SetPack>().setPack();
                 tRM.playing.Remove(tRM.playing[secoundPlayerCount]);
+                if (secoundPlayerCount > tRM.startPlayer)
+                    tRM.startPlayer = tRM.nextNo(tRM.startPlayer);
                 tRM.startPlayer = tRM.previousNo(tRM.startPlayer, tRM.playing.Count - 1);
                 tRM.isNext = true;
                 stop2();
@@ -432,7 +435,8 @@ public class RPB : MonoBehaviour
             tRM.playing[no].obj.transform.GetChild(7).gameObject.SetActive(false);
             tRM.playing[no].obj.transform.GetChild(1).GetComponent<SetPack>().setPack();
             tRM.playing.Remove(tRM.playing[no]);
-            tRM.startPlayer = tRM.nextNo(tRM.startPlayer);
+            if (no > tRM.startPlayer)
+                tRM.startPlayer = tRM.nextNo(tRM.startPlayer);
             tRM.startPlayer = tRM.previousNo(tRM.startPlayer, tRM.playing.Count - 1);
             tRM.isNext = true;
             stop2();
@@ -466,6 +470,8 @@ public class RPB : MonoBehaviour
             tRM.playing[no].obj.transform.GetChild(7).gameObject.SetActive(false);
             tRM.playing[no].obj.transform.GetChild(1).GetComponent<SetPack>().setPack();
             tRM.playing.Remove(tRM.playing[no]);
+            if (no > tRM.startPlayer)
+                tRM.startPlayer = tRM.nextNo(tRM.startPlayer);
             tRM.startPlayer = tRM.previousNo(tRM.startPlayer, tRM.playing.Count - 1);
             tRM.isNext = true;
             stop2();

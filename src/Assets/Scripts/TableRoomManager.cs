@@ -52,7 +52,7 @@ public class TableRoomManager : MonoBehaviour
     public GameObject seeButton;
     float timer = 5;
     int noOfPlayer;
-    IEnumerable<Player> players;
+    IEnumerable<Player> players = new Player[0];
     Sprite[] profileSprite;
     NameInfo uniqueNo = new NameInfo();
     bool isRise;
@@ -1042,6 +1042,8 @@ public class TableRoomManager : MonoBehaviour
             player1.transform.GetChild(1).GetComponent<SetPack>().setPack();
             player1.transform.GetChild(3).gameObject.SetActive(false);
             playing.Remove(playing[no]);
+            if (no > startPlayer)
+                startPlayer = nextNo(startPlayer);
             startPlayer = previousNo(startPlayer, playing.Count - 1);
         }
 
@@ -1057,6 +1059,10 @@ public class TableRoomManager : MonoBehaviour
             UI.SetActive(false);
             if (startPlayer == 0)
             {
+                if (playing[1].playerNo == 3)
+                {
+                    me_win();
+                }
                 playing[1].obj.transform.GetChild(5).gameObject.SetActive(true);
                 playing[1].currentAmount += currentStackAmount;
                 currentStackAmount = 0;
@@ -1065,6 +1071,10 @@ public class TableRoomManager : MonoBehaviour
             }
             else
             {
+                if (playing[0].playerNo == 3)
+                {
+                    me_win();
+                }
                 playing[0].obj.transform.GetChild(5).gameObject.SetActive(true);
                 playing[0].currentAmount += currentStackAmount;
                 currentStackAmount = 0;
@@ -1336,7 +1346,7 @@ public class TableRoomManager : MonoBehaviour
         {
             if (isSequence(c1.cardNo, c2.cardNo, c3.cardNo))
             {
-                cardLevel = cardNo((c1.cardNo + c2.cardNo + c3.cardNo) / 3) + 52;
+                cardLevel = cardNo(middleCard(c1.cardNo, c2.cardNo, c3.cardNo)) + 52;
             }
             else
             {
@@ -1345,7 +1355,7 @@ public class TableRoomManager : MonoBehaviour
         }
         else if (isSequence(c1.cardNo, c2.cardNo, c3.cardNo))
         {
-            cardLevel = cardNo((c1.cardNo + c2.cardNo + c3.cardNo) / 3) + 39;
+            cardLevel = cardNo(middleCard(c1.cardNo, c2.cardNo, c3.cardNo)) + 39;
         }
         else if (c1.cardNo == c2.cardNo)
         {
@@ -1399,11 +1409,24 @@ public class TableRoomManager : MonoBehaviour
             }
         }
     }
+    // Q-K-A: the ace counts high, and the king is the middle card
+    int middleCard(int a, int b, int c)
+    {
+        if (a + b + c == 26)
+        {
+            return 13;
+        }
+        return (a + b + c) / 3;
+    }
     bool isSequence(int a, int b, int c)
     {
         if (a == b || b == c || a == c)
         {
             return false;
+        }
+        if ((a == 1 || b == 1 || c == 1) && a + b + c == 26)
+        {
+            return true;
         }
         if (Mathf.Abs(a - b) == 1)
         {
