@@ -279,7 +279,9 @@ public class RPB : MonoBehaviour
                 tRM.playing[secoundPlayerCount].obj.transform.GetChild(1).GetComponent<SetPack>().setPack();
                 tRM.playing.Remove(tRM.playing[secoundPlayerCount]);
                 if (secoundPlayerCount > tRM.startPlayer)
+                {
                     tRM.startPlayer = tRM.nextNo(tRM.startPlayer);
+                }
                 tRM.startPlayer = tRM.previousNo(tRM.startPlayer, tRM.playing.Count - 1);
                 tRM.isNext = true;
                 stop2();
@@ -436,7 +438,9 @@ public class RPB : MonoBehaviour
             tRM.playing[no].obj.transform.GetChild(1).GetComponent<SetPack>().setPack();
             tRM.playing.Remove(tRM.playing[no]);
             if (no > tRM.startPlayer)
+            {
                 tRM.startPlayer = tRM.nextNo(tRM.startPlayer);
+            }
             tRM.startPlayer = tRM.previousNo(tRM.startPlayer, tRM.playing.Count - 1);
             tRM.isNext = true;
             stop2();
@@ -471,7 +475,9 @@ public class RPB : MonoBehaviour
             tRM.playing[no].obj.transform.GetChild(1).GetComponent<SetPack>().setPack();
             tRM.playing.Remove(tRM.playing[no]);
             if (no > tRM.startPlayer)
+            {
                 tRM.startPlayer = tRM.nextNo(tRM.startPlayer);
+            }
             tRM.startPlayer = tRM.previousNo(tRM.startPlayer, tRM.playing.Count - 1);
             tRM.isNext = true;
             stop2();

@@ -1043,7 +1043,9 @@ public class TableRoomManager : MonoBehaviour
             player1.transform.GetChild(3).gameObject.SetActive(false);
             playing.Remove(playing[no]);
             if (no > startPlayer)
+            {
                 startPlayer = nextNo(startPlayer);
+            }
             startPlayer = previousNo(startPlayer, playing.Count - 1);
         }
 
