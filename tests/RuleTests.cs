@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The rules and branches that the jobs rest on: the bots' choices, my buttons and timer, shows and side shows both ways.
+// The rules and branches that play rests on: the bots' choices, my buttons and timer, shows and side shows both ways.
 public class RuleTests
 {
     [Fact]

@@ -5,11 +5,11 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// One test for each job of shared/JOBS.md, through the host's scene and the engine stand-in's frames.
-public class JobTests
+// What the game does, one test each, through the host's scene and the engine stand-in's frames.
+public class PlayTests
 {
     [Fact]
-    public void Job1_SplashAsksForTheMainMenuAfterTwoSeconds()
+    public void SplashAsksForTheMainMenuAfterTwoSeconds()
     {
         using (new Table(1))
         {
@@ -24,7 +24,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job2_ConnectionCheckStartsARoundAndClearsTheTableWhenTheSiteIsLost()
+    public void ConnectionCheckStartsARoundAndClearsTheTableWhenTheSiteIsLost()
     {
         using (Table table = new Table(1))
         {
@@ -55,7 +55,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job3_RoundSetsUpAndDealsFromOneDeck()
+    public void RoundSetsUpAndDealsFromOneDeck()
     {
         using (Table table = new Table(2))
         {
@@ -82,7 +82,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job4_BotLooksAtItsCardsAndPlaysChalWhenItsTimerReachesItsResponseTime()
+    public void BotLooksAtItsCardsAndPlaysChalWhenItsTimerReachesItsResponseTime()
     {
         using (Table table = new Table(2))
         {
@@ -109,7 +109,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job5_MyTurnSeeThenChal()
+    public void MyTurnSeeThenChal()
     {
         using (Table table = new Table(1))
         {
@@ -128,7 +128,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job7_ShowTurnsBothHandsUpAndMyBetterHandTakesThePot()
+    public void ShowTurnsBothHandsUpAndMyBetterHandTakesThePot()
     {
         using (Table table = new Table(1))
         {
@@ -161,7 +161,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job8_SideShowBetweenBotsPacksTheWeakerHand()
+    public void SideShowBetweenBotsPacksTheWeakerHand()
     {
         using (Table table = new Table(2))
         {
@@ -194,7 +194,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job9_SideShowThatIAskPacksTheWeakerHand()
+    public void SideShowThatIAskPacksTheWeakerHand()
     {
         using (Table table = new Table(2))
         {
@@ -216,7 +216,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job10_SideShowThatABotAsksOfMeIsAllowed()
+    public void SideShowThatABotAsksOfMeIsAllowed()
     {
         using (Table table = new Table(2))
         {
@@ -251,7 +251,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job11_PotLimitTurnsEveryHandUpAndPaysTheBestOnceThenANewRoundStarts()
+    public void PotLimitTurnsEveryHandUpAndPaysTheBestOnceThenANewRoundStarts()
     {
         using (Table table = new Table(1, 1000000))
         {
@@ -274,7 +274,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job12_NoCashShowsTheNoCashScreenAndPauses()
+    public void NoCashShowsTheNoCashScreenAndPauses()
     {
         using (Table table = new Table(1, 100))
         {
@@ -287,7 +287,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job13_AfterAWinTheTableClearsAndTheNextRoundStartsBlindUntilTheThirdReloadsTheScene()
+    public void AfterAWinTheTableClearsAndTheNextRoundStartsBlindUntilTheThirdReloadsTheScene()
     {
         StringWriter log = new StringWriter();
         TextWriter error = System.Console.Error;
@@ -322,7 +322,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job14_BotsChatWhenPlayStartsAndWhenIAmSlow()
+    public void BotsChatWhenPlayStartsAndWhenIAmSlow()
     {
         using (Table table = new Table(1))
         {
