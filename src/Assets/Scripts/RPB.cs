@@ -243,19 +243,19 @@ public class RPB : MonoBehaviour
 
         if (thisActive)
         {
-            int secoundPlayerCount = 0;
+            int secoundPlayerNo = 0;
             for (int i = 0; i < tRM.playing.Count; i++)
             {
                 if (tRM.playing[i].playerNo == 3)
                 {
-                    secoundPlayerCount = i;
+                    secoundPlayerNo = i;
                     break;
                 }
             }
             shideSeen.SetActive(false);
 
             int cardLevel = tRM.cardLevelCheack(tRM.playing[tRM.startPlayer].cardObject1.GetComponent<Card>().thisCard, tRM.playing[tRM.startPlayer].cardObject2.GetComponent<Card>().thisCard, tRM.playing[tRM.startPlayer].cardObject3.GetComponent<Card>().thisCard);
-            int cardLevel2 = tRM.cardLevelCheack(tRM.playing[secoundPlayerCount].cardObject1.GetComponent<Card>().thisCard, tRM.playing[secoundPlayerCount].cardObject2.GetComponent<Card>().thisCard, tRM.playing[secoundPlayerCount].cardObject3.GetComponent<Card>().thisCard);
+            int cardLevel2 = tRM.cardLevelCheack(tRM.playing[secoundPlayerNo].cardObject1.GetComponent<Card>().thisCard, tRM.playing[secoundPlayerNo].cardObject2.GetComponent<Card>().thisCard, tRM.playing[secoundPlayerNo].cardObject3.GetComponent<Card>().thisCard);
 
 
             tRM.playing[tRM.startPlayer].cardObject1.GetComponent<Image>().sprite = tRM.playing[tRM.startPlayer].cardObject1.GetComponent<Card>().thisCard.cardImage;
@@ -276,9 +276,9 @@ public class RPB : MonoBehaviour
             }
             else
             {
-                tRM.playing[secoundPlayerCount].obj.transform.GetChild(1).GetComponent<SetPack>().setPack();
-                tRM.playing.Remove(tRM.playing[secoundPlayerCount]);
-                if (secoundPlayerCount > tRM.startPlayer)
+                tRM.playing[secoundPlayerNo].obj.transform.GetChild(1).GetComponent<SetPack>().setPack();
+                tRM.playing.Remove(tRM.playing[secoundPlayerNo]);
+                if (secoundPlayerNo > tRM.startPlayer)
                 {
                     tRM.startPlayer = tRM.nextNo(tRM.startPlayer);
                 }
@@ -297,12 +297,12 @@ public class RPB : MonoBehaviour
 
         if (thisActive)
         {
-            int secoundPlayerCount = 0;
+            int secoundPlayerNo = 0;
             for (int i = 0; i < tRM.playing.Count; i++)
             {
                 if (tRM.playing[i].playerNo == 3)
                 {
-                    secoundPlayerCount = i;
+                    secoundPlayerNo = i;
                     break;
                 }
             }
@@ -332,9 +332,9 @@ public class RPB : MonoBehaviour
         yield return new WaitForSeconds(waitTime);
         tRM.lodingText.text = tRM.playing[tRM.startPlayer].name + " give SIDE SHOW to" + tRM.playing[no].name;
         StartCoroutine(tRM.objectActiveForTime(3, tRM.playing[tRM.startPlayer].obj.transform.GetChild(6).GetChild(0).gameObject));
-        tRM.playing[tRM.startPlayer].obj.transform.GetChild(6).GetChild(0).GetComponent<MoneySend>().setAomount("" + "₹" + (2 * tRM.currentBootAmount), "CHAL");
+        tRM.playing[tRM.startPlayer].obj.transform.GetChild(6).GetChild(0).GetComponent<MoneySend>().setAomount("₹" + (2 * tRM.currentBootAmount), "CHAL");
         tRM.playing[no].obj.transform.GetChild(7).gameObject.SetActive(true);
-        float denyTime = 1;
+        float acceptTime = 1;
         if (tRM.playing[no].noOfShideShowDenied > 0)
         {
             tRM.playing[no].noOfShideShowDenied--;
@@ -348,28 +348,28 @@ public class RPB : MonoBehaviour
             switch (tRM.playing[no].levelOfRise)
             {
                 case 1:
-                    denyTime = UnityEngine.Random.Range(0, 39);
+                    acceptTime = UnityEngine.Random.Range(0, 39);
 
                     break;
                 case 2:
-                    denyTime = UnityEngine.Random.Range(2, 10);
+                    acceptTime = UnityEngine.Random.Range(2, 10);
 
                     break;
                 case 3:
-                    denyTime = UnityEngine.Random.Range(1, 5);
+                    acceptTime = UnityEngine.Random.Range(1, 5);
 
                     break;
                 case 4:
-                    denyTime = UnityEngine.Random.Range(3, 8);
+                    acceptTime = UnityEngine.Random.Range(3, 8);
 
                     break;
                 case 5:
-                    denyTime = UnityEngine.Random.Range(1, 4);
+                    acceptTime = UnityEngine.Random.Range(1, 4);
 
                     break;
             }
-            print("-----accept time::" + denyTime);
-            StartCoroutine(AIShideShowAccept(denyTime, no));
+            print("-----accept time::" + acceptTime);
+            StartCoroutine(AIShideShowAccept(acceptTime, no));
         }
 
     }
@@ -391,31 +391,31 @@ public class RPB : MonoBehaviour
         }
         else
         {
-            float denyTime = 1;
+            float acceptTime = 1;
             switch (tRM.playing[no].levelOfRise)
             {
                 case 1:
-                    denyTime = UnityEngine.Random.Range(0, 39);
+                    acceptTime = UnityEngine.Random.Range(0, 39);
 
                     break;
                 case 2:
-                    denyTime = UnityEngine.Random.Range(2, 10);
+                    acceptTime = UnityEngine.Random.Range(2, 10);
 
                     break;
                 case 3:
-                    denyTime = UnityEngine.Random.Range(1, 5);
+                    acceptTime = UnityEngine.Random.Range(1, 5);
 
                     break;
                 case 4:
-                    denyTime = UnityEngine.Random.Range(3, 8);
+                    acceptTime = UnityEngine.Random.Range(3, 8);
 
                     break;
                 case 5:
-                    denyTime = UnityEngine.Random.Range(1, 5);
+                    acceptTime = UnityEngine.Random.Range(1, 5);
 
                     break;
             }
-            StartCoroutine(ShideShowCheack(denyTime, no));
+            StartCoroutine(ShideShowCheack(acceptTime, no));
 
         }
     }

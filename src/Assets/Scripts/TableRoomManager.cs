@@ -480,7 +480,7 @@ public class TableRoomManager : MonoBehaviour
         player[noOfPlayer].obj = mePlayer;
         player[noOfPlayer].currentAmount = PlayerPrefs.GetInt("playerAmount");
         player[noOfPlayer].obj.transform.GetChild(4).GetChild(0).GetComponent<Text>().text = "" + 100000;
-        IEnumerable<Player> result = player.OrderBy(pet => pet.playerNo);
+        IEnumerable<Player> result = player.OrderBy(p => p.playerNo);
         foreach (Player player1 in result)
         {
             print(player1.playerNo);
@@ -743,7 +743,7 @@ public class TableRoomManager : MonoBehaviour
                     p.cardObject2.GetComponent<Image>().sprite = p.cardObject2.GetComponent<Card>().thisCard.cardImage;
                     p.cardObject3.GetComponent<Image>().sprite = p.cardObject3.GetComponent<Card>().thisCard.cardImage;
                 }
-                IEnumerable<Player> result = playing.OrderBy(pet => pet.cardLevel);
+                IEnumerable<Player> result = playing.OrderBy(p => p.cardLevel);
                 Player player1 = result.ToList()[playing.Count - 1];
                 StartCoroutine(objectActiveForTime(3f, player1.obj.transform.GetChild(5).gameObject));
                 if (player1.playerNo == 3)
