@@ -5,11 +5,11 @@ public class Name
 {
     public string name;
     // true: male
-    public bool g;
+    public bool gender;
 
-    public Name(string name, bool g)
+    public Name(string name, bool gender)
     {
         this.name = name;
-        this.g = g;
+        this.gender = gender;
     }
 }

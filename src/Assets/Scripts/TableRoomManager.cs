@@ -442,7 +442,7 @@ public class TableRoomManager : MonoBehaviour
         {
             player[i] = new Player();
             player[i].name = names[i].name;
-            player[i].gender = names[i].g;
+            player[i].gender = names[i].gender;
             player[i].noOfBlind = 5 - findDiffrentProbNo(5);
             player[i].levelOfRise = findDiffrentProbNo(5);
             player[i].levelOfPack = findDiffrentProbNo(5);
